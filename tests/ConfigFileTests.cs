@@ -8,10 +8,11 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace TelleTro.Tests {
-    public class ConfigFileTests : IDisposable {
-        private string ini = Path.GetTempFileName();
+    //每个测试用一个新的临时配置文件
+    public abstract class IniTest : IDisposable {
+        protected string ini = Path.GetTempFileName();
 
-        public ConfigFileTests() {
+        protected IniTest() {
             File.Delete(ini);
             ReadWriteIni.ConfigFile = ini;
         }
@@ -19,6 +20,9 @@ namespace TelleTro.Tests {
         public void Dispose() {
             File.Delete(ini);
         }
+    }
+
+    public class ConfigFileTests : IniTest {
 
         [Fact]
         public void SettingsRoundTripAndMissingReadsEmpty() {

@@ -1,21 +1,8 @@
-using System;
-using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
 namespace TelleTro.Tests {
-    public class FormTests : IDisposable {
-        private string ini = Path.GetTempFileName();
-
-        public FormTests() {
-            File.Delete(ini);
-            ReadWriteIni.ConfigFile = ini;
-        }
-
-        public void Dispose() {
-            File.Delete(ini);
-        }
-
+    public class FormTests : IniTest {
         [Fact]
         public void LoginStoresAccountAndClosesWithIsLogin() {
             frmLogin frm = new frmLogin();
