@@ -28,14 +28,17 @@ namespace TelleTro {
         public static string getModelId() {
             string sendKey = "0";
             try {
-                ManagementClass mc = new ManagementClass("win32_diskdrive");
-                ManagementObjectCollection moc = mc.GetInstances();
-                foreach (ManagementObject mo in moc) {
-                    sendKey = (string)mo.Properties["model"].Value;
-                    // Stops at the first model that is not the empty string, so later disks never
-                    // replace it.
-                    if (sendKey != "") {
-                        break;
+                using (ManagementClass mc = new ManagementClass("win32_diskdrive"))
+                using (ManagementObjectCollection moc = mc.GetInstances()) {
+                    foreach (ManagementObject mo in moc) {
+                        using (mo) {
+                            sendKey = (string)mo.Properties["model"].Value;
+                            // Stops at the first model that is not the empty string, so later disks never
+                            // replace it.
+                            if (sendKey != "") {
+                                break;
+                            }
+                        }
                     }
                 }
             }

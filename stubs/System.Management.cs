@@ -1,12 +1,13 @@
 // Stand-in for WMI (System.Management), whose GetInstances() Mono does not implement.
 // Compiled into TelleTro instead of the framework assembly when not building on Windows.
 // Only what ConfigFile.getModelId calls: win32_diskdrive is read from /sys/block/*/device/model.
+// Holds no handles, so Dispose has nothing to release.
 using System;
 using System.Collections.Generic;
 using System.IO;
 
 namespace System.Management {
-    public class ManagementClass {
+    public class ManagementClass : IDisposable {
         private string path;
 
         public ManagementClass(string path) {
@@ -30,13 +31,21 @@ namespace System.Management {
             }
             return disks;
         }
+
+        public void Dispose() {
+        }
     }
 
-    public class ManagementObjectCollection : List<ManagementObject> {
+    public class ManagementObjectCollection : List<ManagementObject>, IDisposable {
+        public void Dispose() {
+        }
     }
 
-    public class ManagementObject {
+    public class ManagementObject : IDisposable {
         public Dictionary<string, PropertyData> Properties = new Dictionary<string, PropertyData>(StringComparer.OrdinalIgnoreCase);
+
+        public void Dispose() {
+        }
     }
 
     public class PropertyData {
