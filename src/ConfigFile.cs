@@ -108,9 +108,9 @@ namespace TelleTro {
                 if (v == "0") return SoftStructure.Tree; else return SoftStructure.Browser;
             }
             set {
-                // Enum value 0 is stored as "0" and every other value as "1", matching the getter.
+                // Tree is stored as "0" and every other value as "1", matching the getter.
                 ReadWriteIni.Write(ReadWriteIni.ConfigFile, "soft", "structure",
-                    (int)value == 0 ? "0" : "1");
+                    value == SoftStructure.Tree ? "0" : "1");
             }
         }
 
